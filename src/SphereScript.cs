@@ -13,10 +13,7 @@ public class SphereScript : MonoBehaviour {
 	
 	}
 
-	/// <summary>
-	/// Unity never calls Enter by itself, because the trigger message is OnTriggerEnter.
-	/// </summary>
-	void Enter(Collider other) {
+	void OnTriggerEnter(Collider other) {
 		UnityEngine.Debug.Log ("Entered " + DateTime.Now.Millisecond);
 	}
 	
