@@ -33,8 +33,7 @@ public static class Play {
 		if (line.StartsWith ("dirt ") && int.TryParse (line[5..], out var n))
 			for (int i = 0; i < n; i++)
 				GameObject.live.Add (new GameObject { tag = "Dirt" });
-		var walker = GameObject.live.Find (o => o.tag == "Walker");
-		if (line.StartsWith ("OnTrigger") && walker != null)
+		if (line.StartsWith ("OnTrigger") && GameObject.FindGameObjectsWithTag ("Walker") is [var walker, ..])
 			Call (line, new Collider { gameObject = walker });
 		Call ("Update");
 		return scripts[0] is GameScript game ? game.text.text : scene;
